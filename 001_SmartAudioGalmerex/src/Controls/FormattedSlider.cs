@@ -1,0 +1,5 @@
+namespace SmartAudio.Galmerex.Controls
+{
+    public delegate void CommitValueHandler(FormattedSlider slider, double value);
+    public delegate string GetToolTipText();
+}

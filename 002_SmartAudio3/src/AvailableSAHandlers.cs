@@ -1,0 +1,9 @@
+using SmartAudio.Core;
+
+namespace SmartAudio3
+{
+    public class AvailableSAHandlers : AvailableHandlers
+    {
+        public const string DefaultHandler = "Default Handler";
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows.Threading;
+using SmartAudio.Core.WinSDKHelpers;
+
+namespace SmartAudio3
+{
+    internal delegate void SessionEventHandler(SessionSwitchEventArgs args);
+}
