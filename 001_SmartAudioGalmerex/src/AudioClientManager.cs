@@ -78,6 +78,55 @@ namespace SmartAudio.Galmerex
             }
         }
 
+        #region Methods ...
+        public override bool Initialize(CxHDAudioFactory hdAudioFactory, IClientManager clientManager)
+        {
+            _hdAudioFactory = hdAudioFactory;
+            _audioFeatureFactory = new CxAudioFeatureFactory(hdAudioFactory);
+            _smartAudioSettings = clientManager.Settings;
+            clientManager.GlobalObjects["FenlanixGlobal"] = _globalSessionData;
+
+            clientManager.RegisterHandler(AvailableHandlers.MainHandler, typeof(MainWindow));
+            clientManager.RegisterHandler(AvailableHandlers.EQPage, typeof(Client.EQPage.EQPageHandler));
+            clientManager.RegisterHandler(AvailableHandlers.NRPage, typeof(Client.NRPage.NRPageHandler));
+            clientManager.RegisterHandler(AvailableHandlers.SidetonePage, typeof(Client.SidetonePage.SidetonePageHandler));
+
+            OnlineStatus = DriverAPI.AreTargetCallarioDevicesPresent;
+
+            AudioFeatureCategoryEnumerator.MainAudioCategory = new MainCategory(hdAudioFactory);
+
+            FeatureEnumerator = new GalmerexFeatureEnumerator(hdAudioFactory);
+
+            _hdAudioFactory.HDAudioEndPointEnumerator.OnEndPointStateChanged += HDAudioEndPointEnumerator_OnEndPointStateChanged;
+            OnDeviceChanged += AudioClientManager_OnDeviceChanged;
+            Application.Current.Exit += Current_Exit;
+
+            CreateMainPageFeatures(hdAudioFactory);
+
+            return true;
+        }
+
+        public override void CreateMainPageFeatures(CxHDAudioFactory hdAudioFactory)
+        {
+            MainClient mainClient = new MainClient(hdAudioFactory);
+            mainClient.Category = AudioFeatureCategoryEnumerator.MainAudioCategory;
+
+            // In the order of the page buttons
+            _eqPageClient = new Client.EQPage.EQPageClient(_audioFeatureFactory);
+            mainClient.ChildItemObjects.Add(_eqPageClient);
+            _nrPageClient = new Client.NRPage.NRPageClient(_audioFeatureFactory);
+            mainClient.ChildItemObjects.Add(_nrPageClient);
+            _sidetonePageClient = new Client.SidetonePage.SidetonePageClient(_audioFeatureFactory);
+            mainClient.ChildItemObjects.Add(_sidetonePageClient);
+
+            // No page: starts the endpoint notifications
+            _mixerPageclient = new Client.MixerPage.MixerPageClient(_audioFeatureFactory);
+            mainClient.ChildItemObjects.Add(_mixerPageclient);
+
+            FeatureEnumerator.AddChildItem(mainClient, true, ClientManager, AudioFeatureCategoryEnumerator.MainAudioCategory, false);
+        }
+        #endregion
+
         #region Event Handlers ...
         /*Event handler for newstate of device*/
         void AudioClientManager_OnDeviceChanged(string pwstrDeviceId, NewEndPointChange newState)

@@ -11,10 +11,10 @@ using SmartAudio.Core.Interfaces;
 using SmartAudio.Core.Client;
 using SmartAudio.Core.Handlers.Containers;
 using SmartAudio.Core.Audio.AudioDriverAPI;
-using SmartAudio.Core.ItemSerialization;
 using SmartAudio.Fenlanix;
 using SmartAudio.Galmerex.Shared;
 using SmartAudio.Galmerex.Controls;
+using SmartAudioTabItem = SmartAudio.Galmerex.Controls.SmartAudioTabItem;
 using System.ComponentModel;
 
 using System.Windows.Media.Animation;
@@ -411,7 +411,7 @@ namespace SmartAudio.Galmerex
                 {
                     if (_globalSessionData == null)
                     {
-                        _globalSessionData = (GlobalSessionData)_audioClient.ClientManager.GlobalObjects["GalmerexGlobal"];
+                        _globalSessionData = (GlobalSessionData)_audioClient.ClientManager.GlobalObjects["FenlanixGlobal"];
                     }
                     _globalSessionData.ActiveItem = value;
                 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using SmartAudio.Core;
 
-namespace SmartAudio3
+namespace SmartAudio.Core.Audio.AudioDriverAPI
 {
     public class DriverAPI
     {
@@ -19,6 +19,48 @@ namespace SmartAudio3
         
         [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int releaseLibrary();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int writeSurroundSoundReport(bool on);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int getDolbyHPSurround();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int setDolbyHPSurround(UInt64 value);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int startReport();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int stopReport();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int readSurroundSoundReport();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern bool updateFenlanixAndrusState(bool state);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int resetSidetone();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int writeNoiseReductionReport(bool on);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int writeEqualizerReport(short mode);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int getSidetoneMode();
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int setSidetoneMode(int mode);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int setLFEChannelGain(UInt64 gain);
+
+        [DllImport("GalmerexAudioEffectsSDK.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int setSidetoneHandle(IntPtr hwnd);
         
         public const string AudioAPIDLLName = "GalmerexAudioEffectsSDK.dll";
 
@@ -115,7 +157,7 @@ namespace SmartAudio3
         }
 
         private static int _areCallarioDevicesPresent = -1;
-        private static int _areTargetCallarioDevicesPresent = -1;
+        public static int _areTargetCallarioDevicesPresent = -1;
         static eDeviceStatus lastStatus = eDeviceStatus.Unknown;
         public enum eDeviceStatus
         {

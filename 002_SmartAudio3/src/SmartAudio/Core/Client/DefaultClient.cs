@@ -16,5 +16,7 @@ namespace SmartAudio.Core.Client
 
         public string Message { get { return SmartAudio3.Properties.Resources.SA_NO_CustomizationsFound; } }
 
+        public override string Handler { get { return SmartAudio3.AvailableSAHandlers.DefaultHandler; } }
+
     }
 }
