@@ -38,6 +38,7 @@ namespace SmartAudio.Galmerex
         private Thread m_receiveReportThread;
         private bool m_ThreadStop;
         private bool m_DevicePlugin;
+        private readonly object m_DevicePluginLock = new object();
 
         private SmartAudioSettings _settings;
         private AudioClient _audioClient;
@@ -170,10 +171,13 @@ namespace SmartAudio.Galmerex
                     bool nrOn = settings.IsNoiseReductionON;
                     break;
                 case CxHDAudioAPILib.NewEndPointChange.HDAC_EVENT_REMOVE_DEVICE:
-                    if (m_DevicePlugin)
+                    lock (m_DevicePluginLock)
                     {
-                        DriverAPI.stopReport();
-                        m_DevicePlugin = false;
+                        if (m_DevicePlugin)
+                        {
+                            DriverAPI.stopReport();
+                            m_DevicePlugin = false;
+                        }
                     }
                     break;
             }
@@ -210,6 +214,7 @@ namespace SmartAudio.Galmerex
 
                 if (ret == -1)
                 {
+                    _surroundCheck.IsChecked = !boxChecked;
                     throw new Exception("DriverAPI.setDolbyHPSurround failed.");
                 }
             }
@@ -255,7 +260,10 @@ namespace SmartAudio.Galmerex
             this._mainTab.Items.Add(handler);
 
             // Track all tab items globally
-            this._tabItems.Add(imageTab as TabHandler);
+            if (imageTab is TabHandler)
+            {
+                this._tabItems.Add(imageTab as TabHandler);
+            }
 
             return true;
         }
@@ -532,17 +540,20 @@ namespace SmartAudio.Galmerex
                         }
 
                         prevConnectStatus = 1;
-                        if (!m_DevicePlugin)
+                        lock (m_DevicePluginLock)
                         {
-                            readNum = DriverAPI.startReport();
-                            if (readNum == 0)
+                            if (!m_DevicePlugin)
                             {
-                                Thread.Sleep(25);
-                                continue;
-                            }
-                            else
-                            {
-                                m_DevicePlugin = true;
+                                readNum = DriverAPI.startReport();
+                                if (readNum == 0)
+                                {
+                                    Thread.Sleep(25);
+                                    continue;
+                                }
+                                else
+                                {
+                                    m_DevicePlugin = true;
+                                }
                             }
                         }
 

@@ -44,7 +44,7 @@ namespace SmartAudio3.Tests
 
             list.SelectedIndex = -1;
             Assert.Equal(-1, list.SelectedIndex);
-            Assert.Equal(7, events);
+            Assert.Equal(2, events);
 
             Assert.Throws<ArgumentOutOfRangeException>(() => list.SelectedIndex = 3);
         }

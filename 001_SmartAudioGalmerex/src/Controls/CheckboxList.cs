@@ -137,14 +137,16 @@ namespace SmartAudio.Galmerex.Controls
 
             set
             {
-                // Clears every item while the handler stays attached, so each cleared item's
-                // notification takes the handler's else branch.
+                // Clears every item that is on while the handler stays attached; the item's
+                // setter notifies once, which takes the handler's else branch.
                 if (value == -1)
                 {
                     foreach (ToggleObject item in _checkboxList)
                     {
-                        item.IsFeatureON = false;
-                        item.FirePropertyChanged("IsFeatureON");
+                        if (item.IsFeatureON)
+                        {
+                            item.IsFeatureON = false;
+                        }
                     }
                 }
                 else

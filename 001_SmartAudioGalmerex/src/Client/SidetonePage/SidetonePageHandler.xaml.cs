@@ -58,6 +58,7 @@ namespace SmartAudio.Galmerex.Client.SidetonePage
 
                 int mode = _sidetonePage.FenlanixSettings.InitSidetoneMode;
                 _sidetonePage.FenlanixSettings.SidetoneMode = mode;
+                this.Loaded -= new RoutedEventHandler(SidetonePageHandler_Loaded);
                 this.Loaded += new RoutedEventHandler(SidetonePageHandler_Loaded);
             }
             catch (Exception ex)
@@ -69,6 +70,10 @@ namespace SmartAudio.Galmerex.Client.SidetonePage
 
         public void SidetonePageHandler_Loaded(object sender, RoutedEventArgs e)
         {
+            _muteRadio.Checked -= SidetoneMode_Checked;
+            _lowRadio.Checked -= SidetoneMode_Checked;
+            _midRadio.Checked -= SidetoneMode_Checked;
+            _highRadio.Checked -= SidetoneMode_Checked;
             RefreshSidetoneMode(_sidetonePage.FenlanixSettings.SidetoneMode);
             _muteRadio.Checked += SidetoneMode_Checked;
             _lowRadio.Checked += SidetoneMode_Checked;
@@ -77,6 +82,7 @@ namespace SmartAudio.Galmerex.Client.SidetonePage
             IntPtr mainWindowHandle = new WindowInteropHelper(_sidetonePage.ClientManager.MainWindow).Handle;
             DriverAPI.setSidetoneHandle(mainWindowHandle);
             HwndSource source = HwndSource.FromHwnd(mainWindowHandle);
+            source.RemoveHook(new HwndSourceHook(WndProc));
             source.AddHook(new HwndSourceHook(WndProc));
         }
 

@@ -126,7 +126,15 @@ namespace SmartAudio.Fenlanix
         {
             get
             {
-                DriverAPI.writeNoiseReductionReport(_isNoiseReductionON);
+                try
+                {
+                    DriverAPI.writeNoiseReductionReport(_isNoiseReductionON);
+                }
+                catch (Exception e)
+                {
+                    SmartAudioLog.Log("FenlanixSettings.IsNoiseReductionON {get} ",
+                            Severity.Info, "DriverAPI.sendNosieReductionReport() Failed with exception ", e);
+                }
                 return _isNoiseReductionON; 
             }
 
@@ -159,7 +167,15 @@ namespace SmartAudio.Fenlanix
         {
             get
             {
-                DriverAPI.writeEqualizerReport(_eqMode);
+                try
+                {
+                    DriverAPI.writeEqualizerReport(_eqMode);
+                }
+                catch (Exception e)
+                {
+                    SmartAudioLog.Log("FenlanixSettings.EqMode {get} ",
+                            Severity.Info, "DriverAPI.sendEqualizerReport() Failed with exception ", e);
+                }
                 return (short)_eqMode;
             }
             set
@@ -217,8 +233,11 @@ namespace SmartAudio.Fenlanix
                              Severity.Info, "DriverAPI.getSidetoneMode() Failed with exception ", e);
                  }
 
-                 _sidetoneMode = ret;
-                 return _sidetoneMode;
+                 if (ret != -1)
+                 {
+                     _sidetoneMode = ret;
+                 }
+                 return ret;
              }             
 
              set

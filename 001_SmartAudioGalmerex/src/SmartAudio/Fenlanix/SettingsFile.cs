@@ -39,9 +39,10 @@ namespace SmartAudio.Fenlanix
         /// <summary>
         /// Save the profile of the user/users in the file
         /// </summary>
-        public void Save()
+        /// <returns><c>true</c> when the profile was saved, <c>false</c> if it fails.</returns>
+        public bool Save()
         {
-            Save(SaveSettingsPath);
+            return Save(SaveSettingsPath);
         }
 
         /// <summary>
@@ -67,19 +68,20 @@ namespace SmartAudio.Fenlanix
                 string output = UTF8ByteArrayToString(memStream.ToArray());
 
                 // Open the file stream to write
-                TextWriter tw = new StreamWriter(strFilePath);
+                using (TextWriter tw = new StreamWriter(strFilePath))
+                {
+                    // writes the string to the file
+                    tw.Write(output);
 
-                // writes the string to the file
-                tw.Write(output);
-
-                // closes the file stream
-                tw.Close();
+                    // closes the file stream
+                    tw.Close();
+                }
  
                 return true;
             }
             catch (Exception e)
             {
-                Console.WriteLine(e);
+                SmartAudioLog.Log("SettingsFile.Save()", Severity.Error, e);
                 return false;
             }
         }
