@@ -13,12 +13,12 @@ namespace SmartAudio.Galmerex
         public static double ConvertRange(double originalStart, double originalEnd, double newStart, double newEnd, double value)
         {
             double scale = (newEnd - newStart) / (originalEnd - originalStart);
-            return (double)(newStart + ((value - originalStart) * scale));
+            return newStart + ((value - originalStart) * scale);
         }
 
         public static Point GetPointFromAngle(double angle, Point center, double radius)
         {
-            double theta = (angle + 270) * (2 * Math.PI / 360);
+            double theta = (angle + GlobalConstants.ThreeFourthAngle) * (2 * Math.PI / GlobalConstants.FullAngle);
             double x = Math.Cos(theta) * radius + center.X;
             double y = Math.Sin(theta) * radius + center.Y;
 

@@ -67,13 +67,13 @@ namespace SmartAudio.Galmerex.Client.EQPage
 
         private void RefreshEqualizerMode(Int16 mode)
         {
-            if (mode == 1)
+            if (mode == (short)EQMode.EQ_GAME)
                 _gameRadio.IsChecked = true;
-            else if (mode == 3)
+            else if (mode == (short)EQMode.EQ_MOVIE)
                 _esportRadio.IsChecked = true;
-            else if (mode == 2)
+            else if (mode == (short)EQMode.EQ_MUSIC)
                 _musicRadio.IsChecked = true;
-            else if (mode == 0)
+            else if (mode == (short)EQMode.EQ_FLAT)
                 _flatRadio.IsChecked = true;
         }
 
@@ -81,23 +81,23 @@ namespace SmartAudio.Galmerex.Client.EQPage
         {
             if (sender == _gameRadio)
             {
-                _eqPage.FenlanixSettings.EqMode = 1;
-                _eqPage.FenlanixSettings.LfeChannel = 1;
+                _eqPage.FenlanixSettings.EqMode = (short)EQMode.EQ_GAME;
+                _eqPage.FenlanixSettings.LfeChannel = (UInt64)LFEChannelState.GAIN_LFE_CHANNEL_ON;
             }
             else if (sender == _esportRadio)
             {
-                _eqPage.FenlanixSettings.EqMode = 3;
-                _eqPage.FenlanixSettings.LfeChannel = 0;
+                _eqPage.FenlanixSettings.EqMode = (short)EQMode.EQ_MOVIE;
+                _eqPage.FenlanixSettings.LfeChannel = (UInt64)LFEChannelState.GAIN_LFE_CHANNEL_OFF;
             }
             else if (sender == _musicRadio)
             {
-                _eqPage.FenlanixSettings.EqMode = 2;
-                _eqPage.FenlanixSettings.LfeChannel = 0;
+                _eqPage.FenlanixSettings.EqMode = (short)EQMode.EQ_MUSIC;
+                _eqPage.FenlanixSettings.LfeChannel = (UInt64)LFEChannelState.GAIN_LFE_CHANNEL_OFF;
             }
             else if (sender == _flatRadio)
             {
-                _eqPage.FenlanixSettings.EqMode = 0;
-                _eqPage.FenlanixSettings.LfeChannel = 0;
+                _eqPage.FenlanixSettings.EqMode = (short)EQMode.EQ_FLAT;
+                _eqPage.FenlanixSettings.LfeChannel = (UInt64)LFEChannelState.GAIN_LFE_CHANNEL_OFF;
             }
         }
         #endregion

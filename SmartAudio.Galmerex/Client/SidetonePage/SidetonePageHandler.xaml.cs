@@ -98,13 +98,13 @@ namespace SmartAudio.Galmerex.Client.SidetonePage
 
         private void RefreshSidetoneMode(int mode)
         {
-            if (mode == 0)
+            if (mode == (int)SidetoneMode.ST_MUTE)
                 _muteRadio.IsChecked = true;
-            else if (mode == 1)
+            else if (mode == (int)SidetoneMode.ST_LOW)
                 _lowRadio.IsChecked = true;
-            else if (mode == 2)
+            else if (mode == (int)SidetoneMode.ST_MID)
                 _midRadio.IsChecked = true;
-            else if (mode == 3)
+            else if (mode == (int)SidetoneMode.ST_HIGH)
                 _highRadio.IsChecked = true;
         }
 
@@ -112,19 +112,19 @@ namespace SmartAudio.Galmerex.Client.SidetonePage
         {
             if (sender == _muteRadio)
             {
-                _sidetonePage.FenlanixSettings.SidetoneMode = 0;
+                _sidetonePage.FenlanixSettings.SidetoneMode = (int)SidetoneMode.ST_MUTE;
             }
             else if (sender == _lowRadio)
             {
-                _sidetonePage.FenlanixSettings.SidetoneMode = 1;
+                _sidetonePage.FenlanixSettings.SidetoneMode = (int)SidetoneMode.ST_LOW;
             }
             else if (sender == _midRadio)
             {
-                _sidetonePage.FenlanixSettings.SidetoneMode = 2;
+                _sidetonePage.FenlanixSettings.SidetoneMode = (int)SidetoneMode.ST_MID;
             }
             else if (sender == _highRadio)
             {
-                _sidetonePage.FenlanixSettings.SidetoneMode = 3;
+                _sidetonePage.FenlanixSettings.SidetoneMode = (int)SidetoneMode.ST_HIGH;
             }
         }
         #endregion
