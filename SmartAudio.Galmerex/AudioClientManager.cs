@@ -175,7 +175,7 @@ namespace SmartAudio.Galmerex
             int Y = 0;
             int N = 0;
 
-            Trace.WriteLine("OnEndPointStateChanged: " + pwstrDeviceId.ToString() + " State=" + newState.ToString() + " Out");
+            Trace.WriteLine("OnEndPointStateChanged: " + pwstrDeviceId + " State=" + newState.ToString() + " Out");
             switch (newState)
             {
                 case NewEndPointChange.eDeviceInserted:
@@ -200,7 +200,7 @@ namespace SmartAudio.Galmerex
                             return;
                         }
 
-                        SmartAudio.Core.Audio.AudioDriverAPI.DriverAPI._areTargetCallarioDevicesPresent = 1;
+                        DriverAPI._areTargetCallarioDevicesPresent = 1;
                         OnlineStatus = true;
                         Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Send, new DeviceCommandHandler(_OnDeviceChanged), "", NewEndPointChange.eDeviceStateChange_Plugged_OR_Enabled);
                     }
@@ -223,7 +223,7 @@ namespace SmartAudio.Galmerex
                         if (bstatus == false) break;
 
                         OnlineStatus = false;
-                        SmartAudio.Core.Audio.AudioDriverAPI.DriverAPI._areTargetCallarioDevicesPresent = -1;
+                        DriverAPI._areTargetCallarioDevicesPresent = -1;
                         Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Send, new DeviceCommandHandler(_OnDeviceChanged), "", NewEndPointChange.eDeviceStateChange_UnPlugged_OR_Disabled);
                     }
                     break;
@@ -236,7 +236,7 @@ namespace SmartAudio.Galmerex
             {
                 case NewEndPointChange.eDeviceInserted:
                 case NewEndPointChange.eDeviceStateChange_Plugged_OR_Enabled:
-                    if (SmartAudio.Core.Audio.AudioDriverAPI.DriverAPI.AreTargetCallarioDevicesPresent)
+                    if (DriverAPI.AreTargetCallarioDevicesPresent)
                     {
                         if (!Application.Current.MainWindow.IsVisible)
                         {
@@ -251,7 +251,7 @@ namespace SmartAudio.Galmerex
                     break;
                 case NewEndPointChange.eDeviceRemoved:
                 case NewEndPointChange.eDeviceStateChange_UnPlugged_OR_Disabled:
-                    if (!SmartAudio.Core.Audio.AudioDriverAPI.DriverAPI.AreTargetCallarioDevicesPresent)
+                    if (!DriverAPI.AreTargetCallarioDevicesPresent)
                     {
                         if (Application.Current.MainWindow.IsVisible)
                         {

@@ -381,9 +381,7 @@ namespace SmartAudio.Galmerex
             int ret = DriverAPI.getDolbyHPSurround();
             if (ret != -1)
             {
-                bool set_value = false;
-                set_value = ret == (long)SOUNDSOURCE_VHP_ENABLE;
-                DriverAPI.writeSurroundSoundReport(set_value);
+                DriverAPI.writeSurroundSoundReport(ret == (long)SOUNDSOURCE_VHP_ENABLE);
             }
 
             FenlanixSettings settings = FenlanixSettings.GetInstance();
@@ -601,8 +599,7 @@ namespace SmartAudio.Galmerex
             if (ret != -1)
             {
                 _surroundCheck.IsChecked = true;
-                bool boxChecked = (bool)_surroundCheck.IsChecked;
-                DriverAPI.writeSurroundSoundReport(boxChecked);
+                DriverAPI.writeSurroundSoundReport(true);
             }
 
         }
@@ -614,8 +611,7 @@ namespace SmartAudio.Galmerex
             if (ret != -1)
             {
                 _surroundCheck.IsChecked = false;
-                bool boxChecked = (bool)_surroundCheck.IsChecked;
-                DriverAPI.writeSurroundSoundReport(boxChecked);
+                DriverAPI.writeSurroundSoundReport(false);
             }
         }
         private void StopThread(Object sender, ExitEventArgs e)

@@ -26,7 +26,7 @@ namespace SmartAudio3
             return true;            
         }
 
-        public override void CreateMainPageFeatures(CxHDAudioAPILib.CxHDAudioFactory hdAudioFactory)
+        public override void CreateMainPageFeatures(CxHDAudioFactory hdAudioFactory)
         {
             MainClient mainClient = new MainClient(hdAudioFactory);
             mainClient.Category = AudioFeatureCategoryEnumerator.MainAudioCategory;

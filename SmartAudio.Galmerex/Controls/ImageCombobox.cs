@@ -33,9 +33,7 @@ namespace SmartAudio.Galmerex.Controls
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
-            object template = this.Template;
-            
-            _contentPresenter = ((ControlTemplate)template).FindName("ContentSite",
+            _contentPresenter = this.Template.FindName("ContentSite",
                 this) as ContentPresenter;
 
             // The selection may have been set before the template existed, when no presenter was

@@ -100,10 +100,9 @@ namespace SmartAudio.Fenlanix
             set
             {
                 _isSoundSurroundON = value;
-                int result = 0;
                 try
                 {
-                    result = DriverAPI.writeSurroundSoundReport(_isSoundSurroundON);
+                    DriverAPI.writeSurroundSoundReport(_isSoundSurroundON);
                     ProfileSettings.Setting.DolbySurroungFlag = _isSoundSurroundON;
                     ProfileSettings.Save();
                 }
@@ -176,15 +175,14 @@ namespace SmartAudio.Fenlanix
                     SmartAudioLog.Log("FenlanixSettings.EqMode {get} ",
                             Severity.Info, "DriverAPI.sendEqualizerReport() Failed with exception ", e);
                 }
-                return (short)_eqMode;
+                return _eqMode;
             }
             set
             {
                 _eqMode = value;
-                int result = 0;
                 try
                 {
-                    result = DriverAPI.writeEqualizerReport(_eqMode);
+                    DriverAPI.writeEqualizerReport(_eqMode);
                     //Save changes in user profile file
                     ProfileSettings.Setting.EqualizerValue = _eqMode;
                     ProfileSettings.Save();

@@ -63,7 +63,6 @@ namespace SmartAudio.Fenlanix
                 XmlTextWriter writer = new XmlTextWriter(memStream, Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 serializer.Serialize(writer, this);
-                memStream = (MemoryStream)writer.BaseStream;
  
                 string output = UTF8ByteArrayToString(memStream.ToArray());
 
@@ -134,8 +133,7 @@ namespace SmartAudio.Fenlanix
                 XmlSerializer serializer = new XmlSerializer(typeof(SettingsFile));
 
                 MemoryStream memStream = new MemoryStream(StringToUTF8ByteArray(xmlData));
-                XmlTextWriter writer = new XmlTextWriter(memStream, Encoding.UTF8);
-                
+
                 SettingsFile settingFile = (SettingsFile)serializer.Deserialize(memStream);
                 return settingFile;
             }
