@@ -21,7 +21,7 @@ namespace SmartAudio.Galmerex
         private Client.EQPage.EQPageClient _eqPageClient;
         private Client.NRPage.NRPageClient _nrPageClient;
         private Client.SidetonePage.SidetonePageClient _sidetonePageClient;
-        private Client.MixerPage.MixerPageClient _mixerPageclient;
+        private Client.MixerPage.MixerPageClient _mixerPageClient;
         private IModelTrace _modelTrace;
         private SmartAudioSettings _smartAudioSettings;
         private bool PlugDeviceAction = false;
@@ -120,8 +120,8 @@ namespace SmartAudio.Galmerex
             mainClient.ChildItemObjects.Add(_sidetonePageClient);
 
             // No page: starts the endpoint notifications
-            _mixerPageclient = new Client.MixerPage.MixerPageClient(_audioFeatureFactory);
-            mainClient.ChildItemObjects.Add(_mixerPageclient);
+            _mixerPageClient = new Client.MixerPage.MixerPageClient(_audioFeatureFactory);
+            mainClient.ChildItemObjects.Add(_mixerPageClient);
 
             FeatureEnumerator.AddChildItem(mainClient, true, ClientManager, AudioFeatureCategoryEnumerator.MainAudioCategory, false);
         }
@@ -172,8 +172,8 @@ namespace SmartAudio.Galmerex
         private void HDAudioEndPointEnumerator_OnEndPointStateChanged(string pwstrDeviceId, NewEndPointChange newState)
         {
             bool bstatus = true;
-            int Y = 0;
-            int N = 0;
+            int offlineChecks = 0;
+            int onlineChecks = 0;
 
             Trace.WriteLine("OnEndPointStateChanged: " + pwstrDeviceId + " State=" + newState.ToString() + " Out");
             switch (newState)
@@ -190,9 +190,9 @@ namespace SmartAudio.Galmerex
                                 break;
                             }
 
-                            N++;
+                            onlineChecks++;
                         }
-                        while (N < 3);
+                        while (onlineChecks < 3);
 
 
                         if (bstatus == false)
@@ -216,9 +216,9 @@ namespace SmartAudio.Galmerex
                                 bstatus = false;
                                 break;
                             }
-                            Y++;
+                            offlineChecks++;
                         }
-                        while (Y < 3);
+                        while (offlineChecks < 3);
 
                         if (bstatus == false) break;
 

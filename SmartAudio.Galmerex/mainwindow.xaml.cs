@@ -569,9 +569,9 @@ namespace SmartAudio.Galmerex
                     }
                 }
             }
-            catch (Exception exec)
+            catch (Exception exc)
             {
-                SmartAudioLog.Log("SmartAudio.Talledex.Client.MainPage.MainPageHandler.receiveHIDReport()", Severity.Error, exec);
+                SmartAudioLog.Log("SmartAudio.Talledex.Client.MainPage.MainPageHandler.receiveHIDReport()", Severity.Error, exc);
             }
         }
 
